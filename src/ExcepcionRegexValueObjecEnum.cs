@@ -1,0 +1,12 @@
+namespace Valvidor.Excepciones;
+
+public enum ExcepcionRegexValueObjecEnum
+{
+    ValorVacio,
+    ExpresionRegularVacio,
+    ParamLongitudMinimaDebeSerMayorACero,
+    ParamLongitudMaximaDebeSerMayorACero,
+    ExcedeLongitudMaxima,
+    NoAlcanzaLongitudMinima,
+    NoCumpleConFormato
+}
