@@ -35,15 +35,15 @@ public record RegexValueObject
         regex = regex.Trim();
         
         // The match ignores case.
-        var expRegular = System.Text.RegularExpressions.Regex.Match(value, regex, RegexOptions.IgnoreCase);
+        var coincidencia = System.Text.RegularExpressions.Regex.Match(value, regex, RegexOptions.IgnoreCase);
 
-        if(!expRegular.Success)
+        if(!coincidencia.Success)
             throw new ExcepcionRegexValueObject(ExcepcionRegexValueObjecEnum.NoCumpleConFormato);
 
         _regex = regex;
         // Stores only the matched text, so an unanchored pattern can keep a substring of the
         // input.
-        _value = expRegular.Value;
+        _value = coincidencia.Value;
     }
 
     public string Regex => _regex;
